@@ -508,7 +508,8 @@ namespace SampleAutoSignup
 
         /// <summary>
         /// The plan radio buttons live in separate repeater items and cannot share one group, so
-        /// exclusive selection is enforced here by clearing every other button in both lists.
+        /// exclusive selection is enforced here by clearing every other button in both lists; the
+        /// add-ons shown are then those of the chosen plan.
         /// </summary>
         protected void rbSelectPlan_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -525,6 +526,8 @@ namespace SampleAutoSignup
                     if (!oControl.Controls[1].Equals(sender))
                         ((RadioButton)oControl.Controls[1]).Checked = false;
                 }
+
+                PopulateAddons(((RadioButton)sender).Text);
             }
             catch
             {

@@ -132,17 +132,23 @@ namespace SampleAutoSignup.Tests
         }
 
         /// <summary>
-        /// The text of the element with that id, tags stripped, or null when there is none.
+        /// The text of the first element whose id starts with the given one (Mono adds a suffix
+        /// in repeaters), tags stripped, or null when there is none.
         /// </summary>
         public string Text(string strId)
         {
-            Match oMatch = Regex.Match(Html, "<(\\w+)[^>]*id=\"" + strId + "\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
+            Match oMatch = Regex.Match(Html, "<(\\w+)[^>]*id=\"" + strId + "[^\"]*\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
             return oMatch.Success ? WebUtility.HtmlDecode(Regex.Replace(oMatch.Groups[2].Value, "<[^>]*>", "")).Trim() : null;
         }
 
         /// <summary>
-        /// The name attribute ASP.NET gave the control whose id ends with the given text.
+        /// The texts of the options of the select whose id starts with the given one.
         /// </summary>
-        public string Name(string strIdEnd) => Regex.Match(Html, "id=\"[\\w]*" + strIdEnd + "\"[^>]*name=\"([^\"]+)\"|name=\"([^\"]+)\"[^>]*id=\"[\\w]*" + strIdEnd + "\"").Groups.Values.Skip(1).First(g => g.Success).Value;
+        public string[] Options(string strId) => Regex.Matches(Regex.Match(Html, "<select[^>]*id=\"" + strId + "[^\"]*\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value, "<option[^>]*>([^<]*)</option>").Select(o => WebUtility.HtmlDecode(o.Groups[1].Value)).ToArray();
+
+        /// <summary>
+        /// The name ASP.NET gave the control whose id starts with the given one.
+        /// </summary>
+        public string Name(string strId) => Attributes(Regex.Match(Html, "<\\w+[^>]*id=\"" + strId + "[^\"]*\"[^>]*>").Value)["name"];
     }
 }
