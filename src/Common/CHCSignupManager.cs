@@ -244,7 +244,14 @@ namespace SampleAutoSignup.Common
             string strServerIP = "";
 
             string strData = GetServerDetails(strServerName);
-           
+            if (!string.IsNullOrEmpty(strData))
+            {
+                XmlDocument oDocument = new XmlDocument();
+                oDocument.LoadXml(strData);
+                if (oDocument.SelectSingleNode("//IPAddress") != null)
+                    strServerIP = oDocument.SelectSingleNode("//IPAddress").InnerText;
+            }
+
             return strServerIP;
         }
         

@@ -13,6 +13,7 @@ public class DomainManager : WebService
             if (Panel.Find("Users/User", "Name", userName) == null) return "Unknown user.";
             if (string.IsNullOrEmpty(domainName)) return "Domain name is required.";
             if (Panel.Find("Websites/Website", "DomainName", domainName) != null) return "Website " + domainName + " already exists.";
+            if (Panel.Find("Servers/Server", "IPAddress", serverIP) == null) return "No server has the IP address " + serverIP + ".";
             if (Panel.Find("SoldPlans/SoldPlan", "PlanTitle", planTitle) == null) return "No sold plan has the title " + planTitle + ".";
             Panel.Add("Websites", "Website", "User", userName, "DomainName", domainName, "PlanTitle", planTitle, "IPType", ipType, "ServerIP", serverIP);
             return null;
@@ -28,6 +29,7 @@ public class DomainManager : WebService
             if (oWebsite == null || oWebsite.GetAttribute("User") != userName) return "The user holds no domain " + domainName + ".";
             if (string.IsNullOrEmpty(subDomain)) return "Subdomain is required.";
             if (Panel.Find("SubDomains/SubDomain", "Name", subDomain + "." + domainName) != null) return "Subdomain " + subDomain + "." + domainName + " already exists.";
+            if (Panel.Find("Servers/Server", "IPAddress", serverIP) == null) return "No server has the IP address " + serverIP + ".";
             if (Panel.Find("SoldPlans/SoldPlan", "PlanTitle", planTitle) == null) return "No sold plan has the title " + planTitle + ".";
             Panel.Add("SubDomains", "SubDomain", "User", userName, "Name", subDomain + "." + domainName, "PlanTitle", planTitle, "IPType", ipType, "ServerIP", serverIP);
             return null;
