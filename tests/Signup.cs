@@ -1,4 +1,5 @@
 using System;
+using System.Net.Http;
 
 namespace SampleAutoSignup.Tests
 {
@@ -26,6 +27,25 @@ namespace SampleAutoSignup.Tests
         public static Browser ExistingUser(this Browser oBrowser, string strName, string strPassword) => oBrowser
             .Post(null, ("UserOption", "rbExistingUser"), ("__EVENTTARGET", "rbExistingUser"))
             .Post("btnNext", ("tbUserName", strName), ("tbUserPassword", strPassword));
+
+        /// <summary>
+        /// Through the billing step with the first gateway and the given card number.
+        /// </summary>
+        public static Browser Pay(this Browser oBrowser, string strCardNumber) => oBrowser.Post("btnNext",
+            ("tbCCNum", strCardNumber), ("tbCCV2", "123"), ("ddlExpMonth", "3"), ("ddlExpYear", "2030"));
+
+        /// <summary>
+        /// The stand-in's answer to GetWebsites for the user.
+        /// </summary>
+        public static string Websites(string strUser)
+        {
+            HttpRequestMessage oRequest = new HttpRequestMessage(HttpMethod.Post, "http://127.0.0.1:8081/DomainManager.asmx");
+            oRequest.Headers.Add("SOAPAction", "\"http://tempuri.org/GetWebsites\"");
+            oRequest.Content = new StringContent("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + "<GetWebsites xmlns=\"http://tempuri.org/\"><hostName>hostadmin</hostName><hostPassword>HostPass1</hostPassword><userName>" + strUser
+                + "</userName></GetWebsites></soap:Body></soap:Envelope>", System.Text.Encoding.UTF8, "text/xml");
+            return new HttpClient().SendAsync(oRequest).Result.Content.ReadAsStringAsync().Result;
+        }
 
         public static Browser ToBilling(string strUser, string strDomain) => ToUserInformation().NewUser(strUser).Post("btnNext", ("tbDomainName", strDomain));
     }

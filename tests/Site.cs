@@ -48,8 +48,9 @@ namespace SampleAutoSignup.Tests
         }
 
         /// <summary>
-        /// Runs the action with one appSetting of src/web.config changed, then restores the file.
-        /// ASP.NET restarts the application on each change.
+        /// Runs the action with one appSetting of src/web.config changed, then restores the file
+        /// and waits until the reseller's signup is served again. ASP.NET restarts the application
+        /// on each change; a request that meets the restart is lost, so each change is given time.
         /// </summary>
         public static void WithSetting(string strKey, string strValue, Action fnAction)
         {
@@ -57,13 +58,35 @@ namespace SampleAutoSignup.Tests
             try
             {
                 File.WriteAllText(WebConfig, Regex.Replace(strOriginal, "key=\"" + strKey + "\" value=\"[^\"]*\"", "key=\"" + strKey + "\" value=\"" + strValue + "\""));
+                Thread.Sleep(3000);
                 fnAction();
             }
             finally
             {
                 File.WriteAllText(WebConfig, strOriginal);
                 Thread.Sleep(3000);
+                Until(Signup.ToUserInformation, b => b.Html.Contains("reseller&#39;s terms"));
             }
+        }
+
+        /// <summary>
+        /// Visits again, for up to a minute, until the visit goes through and shows what is
+        /// awaited; the last visit.
+        /// </summary>
+        public static Browser Until(Func<Browser> fnVisit, Func<Browser, bool> fnReady)
+        {
+            Browser oBrowser = null;
+            for (int i = 0; i < 60; i++)
+            {
+                try
+                {
+                    oBrowser = fnVisit();
+                    if (fnReady(oBrowser)) break;
+                }
+                catch (KeyNotFoundException) { }
+                Thread.Sleep(1000);
+            }
+            return oBrowser;
         }
     }
 
@@ -92,6 +115,8 @@ namespace SampleAutoSignup.Tests
         }
 
         public string Page => Url.AbsolutePath;
+
+        public string Value(string strId) => Attributes(Regex.Match(Html, "<input[^>]*id=\"" + strId + "\"[^>]*>").Value).GetValueOrDefault("value");
 
         /// <summary>
         /// Posts the form back: the fields given replace the rendered ones (null drops one), and

@@ -18,12 +18,7 @@ namespace SampleAutoSignup.Tests
         {
             Site.WithSetting(strKey, strValue, () =>
             {
-                Browser oBrowser = Browser.Start();
-                for (int i = 0; i < 30 && oBrowser.Text("lblError") != strReason; i++)
-                {
-                    System.Threading.Thread.Sleep(1000);
-                    oBrowser = Browser.Start();
-                }
+                Browser oBrowser = Site.Until(Browser.Start, b => b.Text("lblError") == strReason);
                 Assert.Equal("/Error.aspx", oBrowser.Page);
                 Assert.Equal(strReason, oBrowser.Text("lblError"));
             });
