@@ -41,10 +41,7 @@ public class DNSManager : WebService
         return Panel.Call("GetDNSServers", hostName, hostPassword, delegate(XmlElement oResult)
         {
             if (Panel.Find("Users/User", "Name", userName) == null) return "Unknown user.";
-            foreach (XmlElement oServer in oResult.OwnerDocument.DocumentElement.SelectNodes("Servers/Server"))
-            {
-                if (oServer.GetAttribute("Role") == "DNS Server") Panel.AddRow(oResult, "ServerName", oServer.GetAttribute("ServerName"));
-            }
+            Panel.AddRows(oResult, "Servers/Server", "Role", "DNS Server", "ServerName");
             return null;
         });
     }

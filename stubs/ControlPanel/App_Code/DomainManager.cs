@@ -42,10 +42,7 @@ public class DomainManager : WebService
         return Panel.Call("GetWebsites", hostName, hostPassword, delegate(XmlElement oResult)
         {
             if (Panel.Find("Users/User", "Name", userName) == null) return "Unknown user.";
-            foreach (XmlElement oWebsite in oResult.OwnerDocument.DocumentElement.SelectNodes("Websites/Website"))
-            {
-                if (oWebsite.GetAttribute("User") == userName) Panel.AddRow(oResult, "DomainName", oWebsite.GetAttribute("DomainName"));
-            }
+            Panel.AddRows(oResult, "Websites/Website", "User", userName, "DomainName");
             return null;
         });
     }

@@ -93,6 +93,18 @@ public static class Panel
     }
 
     /// <summary>
+    /// Adds to the result a RecordRow with the field of each element under the path whose
+    /// attribute has the value; the field is an attribute of the element.
+    /// </summary>
+    public static void AddRows(XmlElement oResult, string strPath, string strAttribute, string strValue, string strField)
+    {
+        foreach (XmlElement oElement in oData.DocumentElement.SelectNodes(strPath))
+        {
+            if (oElement.GetAttribute(strAttribute) == strValue) AddRow(oResult, strField, oElement.GetAttribute(strField));
+        }
+    }
+
+    /// <summary>
     /// The text of a named parameter in a Parameters node, or null when it is missing.
     /// </summary>
     public static string Parameter(XmlNode oParameters, string strName)

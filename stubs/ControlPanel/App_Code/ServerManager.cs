@@ -10,11 +10,7 @@ public class ServerManager : WebService
     {
         return Panel.Call("GetServers", hostName, hostPassword, delegate(XmlElement oResult)
         {
-            string strRole = Panel.Parameter(Parameters, "role");
-            foreach (XmlElement oServer in oResult.OwnerDocument.DocumentElement.SelectNodes("Servers/Server"))
-            {
-                if (oServer.GetAttribute("Role") == strRole) Panel.AddRow(oResult, "ServerName", oServer.GetAttribute("ServerName"));
-            }
+            Panel.AddRows(oResult, "Servers/Server", "Role", Panel.Parameter(Parameters, "role"), "ServerName");
             return null;
         });
     }
