@@ -1,1 +1,2 @@
+<%-- Stand-in control panel, not the real one (see App_Code/Panel.cs): the UserManager web service. --%>
 <%@ WebService Language="C#" Class="UserManager" %>
