@@ -44,6 +44,7 @@ done <<< "$apps"
 
 cat > "$run/nginx.conf" <<CONF
 daemon on;
+user $(id -un) $(id -gn);
 pid $run/nginx.pid;
 error_log $run/nginx.log;
 events {}
