@@ -24,7 +24,7 @@ namespace SampleAutoSignup.Tests
             Assert.Equal(12, oBrowser.Options("ddlExpMonth").Length);
             Assert.Equal(Enumerable.Range(2010, 41).Select(i => i.ToString()), oBrowser.Options("ddlExpYear"));
 
-            oBrowser.Pay("4111111111111111");
+            oBrowser.Pay("4111111111111111", ("tbLastName", "Lee & Co"));
             Assert.Equal("/SignupManager/ResultInformation.aspx", oBrowser.Page);
             Assert.Equal("User created successfully.", oBrowser.Text("lblUserStatus"));
             Assert.Equal("Plan Sold successfully.", oBrowser.Text("lblPlanStatus"));
@@ -36,7 +36,7 @@ namespace SampleAutoSignup.Tests
             Assert.Equal("22.5", oBrowser.Text("lblTotalAmount"));
             Assert.Equal(strDomain, oBrowser.Text("lblDomainName"));
             Assert.Equal("WINWEB01", oBrowser.Text("lblDNSName"));
-            Assert.Equal("Lee", oBrowser.Text("lblLastName"));
+            Assert.Contains(">Lee &amp; Co</span>", oBrowser.Html);
             Assert.Equal("CardGateway", oBrowser.Text("lblPaymentGateway"));
             Assert.Contains("<DomainName>" + strDomain + "</DomainName>", Signup.Websites("reseller1"));
         }
@@ -53,8 +53,14 @@ namespace SampleAutoSignup.Tests
         [Fact]
         public void TakenNameExistingDomainAndEmptyCardShowTheirErrors()
         {
-            Browser oBrowser = Signup.ToBilling("customer1", "reseller1-hosting.com").Pay("");
+            string strDomain = Signup.Unique("taken") + ".com";
+            Browser oBrowser = Signup.ToBilling("customer1", strDomain).Pay("4111111111111111");
             Assert.Equal("User name customer1 is already taken.", oBrowser.Text("lblUserStatus"));
+            // Nothing is sold, added or paid on the account that holds the name.
+            Assert.Equal("", oBrowser.Text("lblPlanStatus"));
+            Assert.DoesNotContain(strDomain, Signup.Websites("reseller1"));
+
+            oBrowser = Signup.ToBilling(Signup.Unique("dup"), "reseller1-hosting.com").Pay("");
             Assert.Equal("Error occured while adding successfully.", oBrowser.Text("lblDomainStatus"));
             Assert.Equal("Error occured while registering payment.", oBrowser.Text("lblBillingStatus"));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net.Http;
 
 namespace SampleAutoSignup.Tests
@@ -29,10 +30,10 @@ namespace SampleAutoSignup.Tests
             .Post("btnNext", ("tbUserName", strName), ("tbUserPassword", strPassword));
 
         /// <summary>
-        /// Through the billing step with the first gateway and the given card number.
+        /// Through the billing step with the first gateway, the given card number and any fields given.
         /// </summary>
-        public static Browser Pay(this Browser oBrowser, string strCardNumber) => oBrowser.Post("btnNext",
-            ("tbCCNum", strCardNumber), ("tbCCV2", "123"), ("ddlExpMonth", "3"), ("ddlExpYear", "2030"));
+        public static Browser Pay(this Browser oBrowser, string strCardNumber, params (string, string)[] szFields) => oBrowser.Post("btnNext",
+            new[] { ("tbCCNum", strCardNumber), ("tbCCV2", "123"), ("ddlExpMonth", "3"), ("ddlExpYear", "2030") }.Concat(szFields).ToArray());
 
         /// <summary>
         /// The stand-in's answer to GetWebsites for the user.

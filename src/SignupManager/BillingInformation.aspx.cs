@@ -139,7 +139,7 @@ namespace SampleAutoSignup.SignupManager {
                             lblStartupPrice.Text = "Startup Price = " + oPlanInformation.StartupPrice;
                             lblRecurringPrice.Text = "Recurring Price = " + oPlanInformation.RecurringPrice;
                             lblTotalAmount.Text = "Total = " + oSignupBuilder.GetTotalAmount() + " USD";
-                            lblUserName.Text = oUserInformation.Name;
+                            lblUserName.Text = Server.HtmlEncode(oUserInformation.Name);
                             // The expiry dropdowns are filled only on this success path. On either
                             // error branch they stay empty.
                             PopulateDate();
@@ -198,6 +198,9 @@ namespace SampleAutoSignup.SignupManager {
         /// </summary>
         protected void Next_Click(object sender, EventArgs e)
         {
+            // The validators run in the browser only when its script does, so they are checked here.
+            if (!this.Page.IsValid) return;
+
             CHCBillingInformation oBillingInfo = new CHCBillingInformation();
 
             oBillingInfo.FirstName = tbFirstName.Text;

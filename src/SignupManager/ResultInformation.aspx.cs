@@ -51,7 +51,10 @@ namespace SampleAutoSignup.SignupManager
                         else
                         {
                             lblUserStatus.ForeColor = Color.Red;
-                            lblUserStatus.Text = res.ErrorDescription;
+                            lblUserStatus.Text = Server.HtmlEncode(res.ErrorDescription);
+                            // A user that can't be created gets nothing: a taken name would
+                            // otherwise have its profile, plan and payment set on another's account.
+                            return;
                         }
 
                         if (myConfig.IsShowProfile())
@@ -110,24 +113,24 @@ namespace SampleAutoSignup.SignupManager
                         }
                         if (oUserInformation != null)
                         {
-                            lblUserName.Text = oUserInformation.Name;
-                            lblUserPwd.Text = oUserInformation.Password;
-                            lblUserEmail.Text = oUserInformation.Email;
+                            lblUserName.Text = Server.HtmlEncode(oUserInformation.Name);
+                            lblUserPwd.Text = Server.HtmlEncode(oUserInformation.Password);
+                            lblUserEmail.Text = Server.HtmlEncode(oUserInformation.Email);
                         }
                         if (oDomainInformation != null)
                         {
-                            lblDNSName.Text = oDomainInformation.ServerName;
+                            lblDNSName.Text = Server.HtmlEncode(oDomainInformation.ServerName);
                             if (myConfig.GetUserLevel().ToUpper() == "RESELLER")
                             {
-                                lblDomainName.Text = oDomainInformation.DomainName;
+                                lblDomainName.Text = Server.HtmlEncode(oDomainInformation.DomainName);
                             }
                         }
                         if (oBillingInformation != null)
                         {
-                            lblFirstName.Text = oBillingInformation.FirstName;
-                            lblLastName.Text = oBillingInformation.LastName;
-                            lblEmailAddress.Text = oBillingInformation.Email;
-                            lblPaymentGateway.Text = oBillingInformation.PaymentGateway;
+                            lblFirstName.Text = Server.HtmlEncode(oBillingInformation.FirstName);
+                            lblLastName.Text = Server.HtmlEncode(oBillingInformation.LastName);
+                            lblEmailAddress.Text = Server.HtmlEncode(oBillingInformation.Email);
+                            lblPaymentGateway.Text = Server.HtmlEncode(oBillingInformation.PaymentGateway);
                         }
                         lblTotalAmount.Text = oSignupBuilder.GetTotalAmount().ToString();
 
