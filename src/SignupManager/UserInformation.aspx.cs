@@ -126,6 +126,9 @@ namespace SampleAutoSignup.SignupManager
 
         protected void Next_Click(object sender, EventArgs e)
         {
+            // The validators run in the browser only when its script does, so they are checked here.
+            if (!this.Page.IsValid) return;
+
             CHCSignupBuilder oSignupBuilder = new CHCSignupBuilder();
             CHCUserInformation oUserInformation = new CHCUserInformation();
             CHCUserHandler oUserHandler = new CHCUserHandler();
