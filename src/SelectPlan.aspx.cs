@@ -176,6 +176,10 @@ namespace SampleAutoSignup
                 bOutput = true;
 
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                // The redirect above ends the request by throwing; the reason it set stands.
+            }
             catch
             {
                 CHCConfiguration.SetFatalError("Exception occured while Displaying Plans");
@@ -327,10 +331,10 @@ namespace SampleAutoSignup
                     if (int.TryParse(strMaxQty, out iMaxQty))
                     {
                         // A quantity of -1 means unlimited and is capped at 500 options. The added
-                        // items run from 2 up to one below the limit, e.g. a limit of 5 adds 2, 3
-                        // and 4; any lower choices must come from the template markup.
+                        // items run from 2 up to the limit, e.g. a limit of 5 adds 2, 3, 4 and 5;
+                        // the 1 comes from the template markup.
                         if (iMaxQty == -1) iMaxQty = 500;
-                        for (int i = 2; i < iMaxQty; i++)
+                        for (int i = 2; i <= iMaxQty; i++)
                         {
                             ddlAddonQty.Items.Add(new ListItem(i.ToString(), i.ToString()));
                         }

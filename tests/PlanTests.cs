@@ -24,9 +24,9 @@ namespace SampleAutoSignup.Tests
 
             Assert.Contains("checked", oBrowser.Html.Split("rWinPlans_ctl00_rbSelectPlan")[1].Split('>')[0]);
             Assert.Contains("Email Accounts", oBrowser.Text("dgAddons"));
-            Assert.Equal(Enumerable.Range(1, 4).Select(i => i.ToString()), oBrowser.Options("dgAddons_ctl01_ddlAddonQty"));
-            // Unlimited (-1) offers 1 to 499.
-            Assert.Equal(Enumerable.Range(1, 499).Select(i => i.ToString()), oBrowser.Options("dgAddons_ctl02_ddlAddonQty"));
+            Assert.Equal(Enumerable.Range(1, 5).Select(i => i.ToString()), oBrowser.Options("dgAddons_ctl01_ddlAddonQty"));
+            // Unlimited (-1) offers 1 to 500.
+            Assert.Equal(Enumerable.Range(1, 500).Select(i => i.ToString()), oBrowser.Options("dgAddons_ctl02_ddlAddonQty"));
         }
 
         [Fact]
@@ -39,11 +39,12 @@ namespace SampleAutoSignup.Tests
             // The chosen plan alone stays checked, and its own add-ons are listed.
             Assert.DoesNotContain("checked", oBrowser.Html.Split("rWinPlans_ctl00_rbSelectPlan")[1].Split('>')[0]);
             Assert.Contains("MSSQL Databases", oBrowser.Text("dgAddons"));
-            Assert.Equal(9, oBrowser.Options("dgAddons_ctl01_ddlAddonQty").Length);
+            Assert.Equal(10, oBrowser.Options("dgAddons_ctl01_ddlAddonQty").Length);
 
             oBrowser.Post("btnNext", (oBrowser.Name("rWinPlans_ctl01_ddlRecurringPrice"), "250.00 (Yearly)"),
                 (oBrowser.Name("dgAddons_ctl01_AddonSelected"), "on"), (oBrowser.Name("dgAddons_ctl01_ddlAddonQty"), "3"));
             Assert.Equal("/SignupManager/UserInformation.aspx", oBrowser.Page);
+            Assert.Contains("<div>MSSQL Databases * 3</div>", oBrowser.Html);
         }
 
         [Fact]
