@@ -256,6 +256,7 @@ namespace SampleAutoSignup.Common
             }
             catch
             {
+                bRetVal = false;
             }
 
 

@@ -76,10 +76,8 @@ namespace SampleAutoSignup.Common
             }
             catch
             {
-                // This path sets only the reason, not the FatalError flag. Error.aspx therefore
-                // shows the generic text unless the flag was already set.
                 bStatus = false;                
-                CHCConfiguration.FatalErrorReason = "Exception occured while validating user resources.";
+                CHCConfiguration.SetFatalError("Exception occured while validating user resources.");
             }
 
             return bStatus;
