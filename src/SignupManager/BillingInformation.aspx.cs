@@ -65,7 +65,6 @@ namespace SampleAutoSignup.SignupManager {
             if (!this.Page.IsPostBack) {
                 try {
                     CHCSignupManager oSignupManager = new CHCSignupManager();
-                    CHCDomainHandler oDomainHandler = new CHCDomainHandler();
                     CHCBillingHandler oBillingHandler = new CHCBillingHandler();
                     string strGatewaysList;
 
@@ -110,26 +109,16 @@ namespace SampleAutoSignup.SignupManager {
                         // missing, the whole form stays blank and only the error label is set.
                         if (oUserInformation != null && oPlanInformation!=null && oDomainInformation!=null)                                          
                         {
-                            string strName1 = oUserInformation.FirstName;
-                            string strName2 = oUserInformation.LastName;
-                            string strEmail3 = oUserInformation.Email;
-                            string strAddress4 = oUserInformation.Address;
-                            string strCity5 = oUserInformation.City;
-                            string strCountry6 = oUserInformation.Country;
-                            string strState7 = oUserInformation.State;
-                            string strPhoneNo8 = oUserInformation.PhoneNo;
-                            string strFaxNo9 = oUserInformation.FaxNo;
-                            string strZip10 = oUserInformation.Zip;
-                            tbFirstName.Text = strName1;
-                            tbLastName.Text = strName2;
-                            tbEmailAddress.Text = strEmail3;
-                            tbBillingAddress.Text = strAddress4;
-                            tbCity.Text = strCity5;
-                            tbCountry.Text = strCountry6;
-                            tbStateProvince.Text = strState7;
-                            tbPhoneNo.Text = strPhoneNo8;
-                            tbFaxNo.Text = strFaxNo9;
-                            tbZipCode.Text = strZip10;                    
+                            tbFirstName.Text = oUserInformation.FirstName;
+                            tbLastName.Text = oUserInformation.LastName;
+                            tbEmailAddress.Text = oUserInformation.Email;
+                            tbBillingAddress.Text = oUserInformation.Address;
+                            tbCity.Text = oUserInformation.City;
+                            tbCountry.Text = oUserInformation.Country;
+                            tbStateProvince.Text = oUserInformation.State;
+                            tbPhoneNo.Text = oUserInformation.PhoneNo;
+                            tbFaxNo.Text = oUserInformation.FaxNo;
+                            tbZipCode.Text = oUserInformation.Zip;
                             lblArrears.ForeColor = System.Drawing.Color.Red;                                                        
                             // GetArrears returns the same total as GetTotalAmount with " USD"
                             // appended. The arrears label and the total label therefore show the
@@ -230,7 +219,6 @@ namespace SampleAutoSignup.SignupManager {
 
         protected void Back_Click(object sender, EventArgs e)
         {
-            CHCSignupBuilder oSignupBuilder = new CHCSignupBuilder();
             Response.Redirect("DomainInformation.aspx");
         }
     }
