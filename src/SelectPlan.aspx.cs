@@ -120,11 +120,11 @@ namespace SampleAutoSignup
 
                     // Plan types are matched ignoring case; a row whose type is neither Windows
                     // nor Linux is dropped and never shown.
-                    string PlanType = node.SelectSingleNode("PlanType").InnerText;
+                    string strPlanType = node.SelectSingleNode("PlanType").InnerText;
 
-                    if (PlanType.ToUpper() == "WINDOWS")
+                    if (strPlanType.ToUpper() == "WINDOWS")
                         dtWinPlans.Rows.Add(newRow);
-                    else if (PlanType.ToUpper() == "LINUX")
+                    else if (strPlanType.ToUpper() == "LINUX")
                         dtLinPlans.Rows.Add(newRow);
 
                 }
@@ -141,15 +141,15 @@ namespace SampleAutoSignup
                 {
                     ((RadioButton)rWinPlans.Items[0].Controls[1]).Checked = true;
 
-                    string PlanName = ((RadioButton)rWinPlans.Items[0].Controls[1]).Text;
-                    PopulateAddons(PlanName);
+                    string strPlanName = ((RadioButton)rWinPlans.Items[0].Controls[1]).Text;
+                    PopulateAddons(strPlanName);
                 }
                 else if (rLinPlans.Items.Count > 0 && rLinPlans.Items[0] != null && rLinPlans.Items[0].Controls[1] != null)
                 {
                     ((RadioButton)rLinPlans.Items[0].Controls[1]).Checked = true;
 
-                    string PlanName = ((RadioButton)rLinPlans.Items[0].Controls[1]).Text;
-                    PopulateAddons(PlanName);
+                    string strPlanName = ((RadioButton)rLinPlans.Items[0].Controls[1]).Text;
+                    PopulateAddons(strPlanName);
                 }
 
                 //Populate the prices and descriptions of the plans.
@@ -217,12 +217,12 @@ namespace SampleAutoSignup
                         if (xDoc.SelectSingleNode("//FinancialDetails") != null)
                         {
                             XmlNode financialDetailsNode = xDoc.SelectSingleNode("//FinancialDetails");
-                            XmlNode strPlanDescription = xDoc.SelectSingleNode("//PlanDescription");
+                            XmlNode planDescriptionNode = xDoc.SelectSingleNode("//PlanDescription");
                             DropDownList ddPrices = (DropDownList)oControl.FindControl("ddlRecurringPrice");
 
-                            if (oControl.FindControl("lblPlanDesc") != null && strPlanDescription != null && !string.IsNullOrEmpty(strPlanDescription.InnerText))
+                            if (oControl.FindControl("lblPlanDesc") != null && planDescriptionNode != null && !string.IsNullOrEmpty(planDescriptionNode.InnerText))
                             {
-                                ((Label)oControl.FindControl("lblPlanDesc")).Text = strPlanDescription.InnerText;
+                                ((Label)oControl.FindControl("lblPlanDesc")).Text = planDescriptionNode.InnerText;
                             }
                             // With free signup no prices are loaded and the price row is hidden
                             // instead.
@@ -232,16 +232,16 @@ namespace SampleAutoSignup
                             }
                             else
                             {
-                                XmlNode strSetupPrice = xDoc.SelectSingleNode("//FinancialDetails/SetupPrice");
-                                XmlNode strPromotionalPrice = xDoc.SelectSingleNode("//FinancialDetails/PromotionalPrice");
+                                XmlNode setupPriceNode = xDoc.SelectSingleNode("//FinancialDetails/SetupPrice");
+                                XmlNode promotionalPriceNode = xDoc.SelectSingleNode("//FinancialDetails/PromotionalPrice");
 
-                                if (oControl.FindControl("lblSetupPrice") != null && strSetupPrice != null)
+                                if (oControl.FindControl("lblSetupPrice") != null && setupPriceNode != null)
                                 {
-                                    ((Label)oControl.FindControl("lblSetupPrice")).Text = strSetupPrice.InnerText;
+                                    ((Label)oControl.FindControl("lblSetupPrice")).Text = setupPriceNode.InnerText;
                                 }
-                                if (oControl.FindControl("lblPromotionalPrice") != null && strPromotionalPrice != null)
+                                if (oControl.FindControl("lblPromotionalPrice") != null && promotionalPriceNode != null)
                                 {
-                                    ((Label)oControl.FindControl("lblPromotionalPrice")).Text = strPromotionalPrice.InnerText;
+                                    ((Label)oControl.FindControl("lblPromotionalPrice")).Text = promotionalPriceNode.InnerText;
                                 }
 
                                 // Every child of FinancialDetails other than the setup and
@@ -282,9 +282,6 @@ namespace SampleAutoSignup
 
             try
             {
-                PlanManager.PlanManager oPlanManager = new PlanManager.PlanManager();
-                CHCSignupManager oSignupManager = new CHCSignupManager();
-
                 XmlDocument xDoc = new XmlDocument();
 
                 // Unlike PopulatePlanDetails there is no empty check; an empty result makes
@@ -441,7 +438,6 @@ namespace SampleAutoSignup
                 if (!string.IsNullOrEmpty(strSelectedPlan))
                 {
                     CHCPlanInformation planInfo = new CHCPlanInformation();
-                    CHCSignupManager oSignupManager = new CHCSignupManager();
                     CHCSignupBuilder oBuilder = new CHCSignupBuilder();
 
                     planInfo.PlanName = strSelectedPlan;
@@ -456,9 +452,9 @@ namespace SampleAutoSignup
                             string strAddonName = dr.Cells[1].Text;
                             // SelectedItem text is parsed as an integer; a nonnumeric or missing
                             // item throws and is reported through the generic error message.
-                            int strAddonQty = int.Parse(((DropDownList)dr.FindControl("ddlAddonQty")).SelectedItem.ToString());
+                            int iAddonQty = int.Parse(((DropDownList)dr.FindControl("ddlAddonQty")).SelectedItem.ToString());
 
-                            planInfo.AddAddon(strAddonName, strAddonQty);
+                            planInfo.AddAddon(strAddonName, iAddonQty);
                         }
                     }
 
