@@ -85,15 +85,15 @@ namespace SampleAutoSignup.SignupManager
             bool bRetVal = false;
             try
             {
-                List<Addon> szAddons = oPlanInformation.GetAddons();
-                if (szAddons != null && szAddons.Count > 0)
+                List<Addon> oAddons = oPlanInformation.GetAddons();
+                if (oAddons != null && oAddons.Count > 0)
                 {
                     DataTable dt = new DataTable();
                     dt.Columns.Add("AddonName");
                     dt.Columns.Add("SetupPrice");
                     dt.Columns.Add("RecurringPrice");
 
-                    foreach (Addon oAddon in szAddons)
+                    foreach (Addon oAddon in oAddons)
                     {
                         if (oAddon.AddonName != null && oAddon.AddonQuantity > 0)
                         {
@@ -150,8 +150,8 @@ namespace SampleAutoSignup.SignupManager
             oUserInformation.Name = szAccessName;
             oUserInformation.Password = szAccessPassword;
 
-            bool bRadioButton = rbNewUser.Checked;
-            if (bRadioButton)
+            bool bNewUser = rbNewUser.Checked;
+            if (bNewUser)
             {
                 //New User
                 oUserInformation.IsNewUser = true;
@@ -170,7 +170,6 @@ namespace SampleAutoSignup.SignupManager
             {
                 //Existing user
                 oUserInformation.IsNewUser = false;
-                CHCSignupManager oSignupManager = new CHCSignupManager();
                 bUserValid = oUserHandler.ValidateUser(szAccessName, szAccessPassword);
                 if (!bUserValid)
                 {
@@ -179,7 +178,7 @@ namespace SampleAutoSignup.SignupManager
                 }
             }
 
-            if (bRadioButton == true || bUserValid == true)
+            if (bNewUser == true || bUserValid == true)
             {
                 bool bStatus = oSignupBuilder.SaveUserInformation(oUserInformation);
                 if (bStatus)
@@ -197,7 +196,6 @@ namespace SampleAutoSignup.SignupManager
         }
         protected void Back_Click(object sender, EventArgs e)
         {
-            CHCSignupBuilder oSignupBuilder = new CHCSignupBuilder();
             Response.Redirect("SelectPlan.aspx");
         }
 
