@@ -27,7 +27,6 @@ namespace SampleAutoSignup.SignupManager
                     CHCSignupInformation signupInfo = oSignupBuilder.GetSignupInfo();
 
                     CHCConfiguration myConfig = new CHCConfiguration();
-                    CHCSignupManager oSignupManager = new CHCSignupManager();
                     CHCUserHandler oUserHandler = new CHCUserHandler();
                     CHCPlanHandler oPlanHandler = new CHCPlanHandler();
                     CHCBillingHandler oBillingHandler = new CHCBillingHandler();
@@ -99,8 +98,6 @@ namespace SampleAutoSignup.SignupManager
                     }
 
                     bPaymentRegisteredStatus = oBillingHandler.RegisterPayment();
-
-                    CHCCommon oCommon = new CHCCommon();
 
                     if (signupInfo != null)
                     {
