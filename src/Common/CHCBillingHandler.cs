@@ -65,9 +65,8 @@ namespace SampleAutoSignup.Common
                     oParameters.AppendChild(doc.ImportNode(oCommon.AddParameter("CVV2", szCvv), true));
                     oParameters.AppendChild(doc.ImportNode(oCommon.AddParameter("EXPIRATIONDATE", szExpDate), true));
 
-                    CHCConfiguration myConfig = new CHCConfiguration();
-                    string myUsername = myConfig.GetHostName();
-                    string myPassword = myConfig.GetHostPassword();
+                    string myUsername = oConfig.GetHostName();
+                    string myPassword = oConfig.GetHostPassword();
 
                     res = oDNSRegister.RegisterPayment(myUsername, myPassword, szUserID, oParameters);
                     if (res != null)

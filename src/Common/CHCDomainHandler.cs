@@ -77,8 +77,6 @@ namespace SampleAutoSignup.Common
                     //check if parameters are set
                     CHCPlanInformation oPlanInformation = oSignupBuilder.GetPlanInformation();
 
-                    CHCCommon cCommon = new CHCCommon();
-
                     // The user's Name is sent as the plan title and must be non-empty. The plan
                     // itself only needs to exist.
                     if (oPlanInformation != null && !string.IsNullOrEmpty(oUserInformation.Name))
@@ -129,8 +127,6 @@ namespace SampleAutoSignup.Common
                 {
                     //check if parameters are set
                     CHCPlanInformation oPlanInformation = oSignupBuilder.GetPlanInformation();
-
-                    CHCCommon cCommon = new CHCCommon();
 
                     if (oPlanInformation != null && !string.IsNullOrEmpty(oUserInformation.Name))
                     {

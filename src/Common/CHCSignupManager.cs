@@ -211,30 +211,28 @@ namespace SampleAutoSignup.Common
 
         public string GetServerDetails(string strServerName)
         {
-            string strWebServers = "";
+            string strServerDetails = "";
 
             try
             {
                 SampleAutoSignup.ServerManager.ServerManager oServerManager = new SampleAutoSignup.ServerManager.ServerManager();
                 string strHostName = oSignupBuilder.GetHostName();
                 string strHostPassword = oSignupBuilder.GetHostPassword();
-                string strUserName = oSignupBuilder.GetUserName();
 
                 XmlDocument oDocument = new XmlDocument();
-                CHCCommon cCommon = new CHCCommon();
                 XmlNode oParamsNode = oDocument.CreateNode(XmlNodeType.Element, "Parameters", "");
 
                 SampleAutoSignup.ServerManager.Response oResponse = oServerManager.GetServerDetails(strHostName, strHostPassword, strServerName, oParamsNode);
 
-                strWebServers = oResponse.Result.OuterXml;
+                strServerDetails = oResponse.Result.OuterXml;
             }
             catch
             {
                 CHCConfiguration.SetFatalError("Exception occured while getting servers.");
-                strWebServers = "";
+                strServerDetails = "";
             }
 
-            return strWebServers;
+            return strServerDetails;
         }
 
         public string GetServerIP(string strServerName)
@@ -260,8 +258,6 @@ namespace SampleAutoSignup.Common
         public string GetArrears()
         {
             string strArrears = "";
-
-            CHCSignupBuilder oSignupBuilder = new CHCSignupBuilder();
 
             strArrears = oSignupBuilder.GetTotalAmount().ToString() + " USD";
 
